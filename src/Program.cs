@@ -27,7 +27,7 @@ namespace UniqueWords
             }
 
             // Разбиваем текст на отдельные слова
-            string[] words = text.Split(new string[] { " ", "\t", "\n", "\r", ".", "-",",","\u00A0–"}, StringSplitOptions.RemoveEmptyEntries);
+            string[] words = text.Split(new string[] { " ", "\t", "\n", "\r", ".", "-",",","\u00A0", "–"}, StringSplitOptions.RemoveEmptyEntries);
 
             // Подсчитываем количество употреблений каждого слова
             Dictionary<string, int> wordCount = new Dictionary<string, int>();
